@@ -587,7 +587,7 @@ namespace MiroFen.ClearVSSInformation
 
 		private void MainWorkArea_Closed(object sender, System.EventArgs e)
 		{
-			Application.Exit();
+			Application.ExitThread();
 		}
 
 		private void btnOperate_Click(object sender, System.EventArgs e)
