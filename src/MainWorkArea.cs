@@ -714,16 +714,16 @@ namespace MiroFen.ClearVSSInformation
 						while ( null!=(line=fileIn.ReadLine()) )
 						{
 							// The opening line is matched by prefix and skipped along with
-							// everything after it. The end marker clears the flag before the write
-							// check below, so the marker line itself is written.
+							// everything after it. The end marker clears the flag only after the
+							// write check, so the marker line goes with its section.
 							if ( line.Trim().ToLower().StartsWith("GlobalSection(SourceCodeControl)".Trim().ToLower() ) )
 								IgnoreThisSection=true;
 
-							if ( "EndGlobalSection".Trim().ToLower()==line.Trim().ToLower() )
-								IgnoreThisSection=false;
-
 							if ( !IgnoreThisSection )
 								fileOut.WriteLine(line);
+
+							if ( "EndGlobalSection".Trim().ToLower()==line.Trim().ToLower() )
+								IgnoreThisSection=false;
 						}
 
 						fileOut.Flush();

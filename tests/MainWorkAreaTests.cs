@@ -80,10 +80,7 @@ namespace MiroFen.ClearVSSInformation.Tests
 			Assert.Empty(Directory.GetFiles(root, "*.bak", SearchOption.AllDirectories));
 			foreach ( string path in new string[] { csproj, vbproj } )
 				Assert.Equal(new string[] { "<Project>", "  SccProjectName = \"Other\"", "</Project>" }, File.ReadAllLines(path));
-			string slnText = File.ReadAllText(sln);
-			Assert.DoesNotContain("SourceCodeControl", slnText);
-			Assert.DoesNotContain("SccNumberOfProjects", slnText);
-			Assert.Contains(string.Join(Environment.NewLine, new string[] { "\tGlobalSection(SolutionConfiguration) = preSolution", "\t\tDebug = Debug", "\tEndGlobalSection", "EndGlobal" }), slnText);
+			Assert.Equal(new string[] { "Global", "\tGlobalSection(SolutionConfiguration) = preSolution", "\t\tDebug = Debug", "\tEndGlobalSection", "EndGlobal" }, File.ReadAllLines(sln));
 			Assert.Equal(new string[] { "<EFPROJECT>", "<Name>Ent</Name>", "</EFPROJECT>" }, File.ReadAllLines(etp));
 			Assert.Equal(new string[] { "keep" }, File.ReadAllLines(notes));
 			Assert.Equal(0, (int)(File.GetAttributes(notes) & FileAttributes.ReadOnly));
