@@ -4,6 +4,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's Windows Forms is not thread-safe: forms created on two test threads at once crash the
+// test host or fail to open the display, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MiroFen.ClearVSSInformation.Tests
 {
 	/// <summary>
