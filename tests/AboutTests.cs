@@ -20,9 +20,9 @@ namespace MiroFen.ClearVSSInformation.Tests
 			using ( AboutMe.About about = new AboutMe.About() )
 			{
 				about.Show();
-				Assert.Equal(productName, about.Controls.Find("lblProgramTittle", true)[0].Text);
-				Assert.Equal(((AssemblyInformationalVersionAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyInformationalVersionAttribute))).InformationalVersion, about.Controls.Find("lblProgramVersion", true)[0].Text);
-				Assert.StartsWith("许可协议", about.Controls.Find("txtPublicInformation", true)[0].Text);
+				Assert.Equal(productName, MainWorkAreaTests.Label(about, "lblProgramTittle"));
+				Assert.Equal(((AssemblyInformationalVersionAttribute)Attribute.GetCustomAttribute(program, typeof(AssemblyInformationalVersionAttribute))).InformationalVersion, MainWorkAreaTests.Label(about, "lblProgramVersion"));
+				Assert.StartsWith("许可协议", MainWorkAreaTests.Label(about, "txtPublicInformation"));
 
 				LinkLabel links = (LinkLabel)about.Controls.Find("hypLinks", true)[0];
 				Assert.Equal(2, links.Links.Count);

@@ -23,7 +23,7 @@ namespace MiroFen.ClearVSSInformation.Tests
 				Directory.Delete(root, true);
 		}
 
-		private static string Label(Form form, string name)
+		internal static string Label(Form form, string name)
 		{
 			return form.Controls.Find(name, true)[0].Text;
 		}
