@@ -643,7 +643,7 @@ namespace MiroFen.ClearVSSInformation
 					this.DirectoryCount+=1;
 					// Attributes are reset on the folder itself as well as on its files.
 					File.SetAttributes(arrDirectory[i].FullName , FileAttributes.Normal);
-					this.ProcessClear((string)(arrDirectory[i].FullName));
+					this.ProcessClear(arrDirectory[i].FullName);
 				}
 			
 			FileInfo[] arrFile=new DirectoryInfo(Path).GetFiles();
