@@ -456,7 +456,6 @@ namespace MiroFen.ClearVSSInformation.AboutMe
         /// </summary>
         private string ShowLicence()
         {
-            string publicInfor = "";
             StringBuilder strPublictionInfor = new StringBuilder();
             strPublictionInfor.Append("许可协议");
             strPublictionInfor.Append("\r\n");
@@ -477,8 +476,7 @@ namespace MiroFen.ClearVSSInformation.AboutMe
             strPublictionInfor.Append("      适用法律：《知识产权保护条例》、《版权、著作权法》、《专利法》等。");
             strPublictionInfor.Append("\r\n");
             strPublictionInfor.Append("      至此，您已经详细阅读并已理解本协议，并同意严格遵守各条款和条件。");
-            publicInfor = strPublictionInfor.ToString();
-            return publicInfor;
+            return strPublictionInfor.ToString();
         }
 
         
